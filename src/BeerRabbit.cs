@@ -1,0 +1,11 @@
+/// <summary>
+/// Becomes visible when the beer resource changes and the level matches.
+/// </summary>
+public class BeerRabbit : Rabbit
+{
+    protected override void Initialize(ResourceSettings resourceSettings)
+    {
+        base.Initialize(resourceSettings);
+        resourceSettings.Beer.ChangedEvent.AddListener(ShowOnUpgrade);
+    }
+}

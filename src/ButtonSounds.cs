@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public partial class ButtonSounds : MonoBehaviour
+{
+    /// <summary>
+    /// Plays through the shared manager, so the sound setting applies.
+    /// </summary>
+    public void PlayDisabledClickSound()
+    {
+        SoundManager.Instance.PlaySound(disabledClick);
+    }
+}

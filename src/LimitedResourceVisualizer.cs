@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Shared base for views of capped resources.
+/// </summary>
+public abstract class LimitedResourceVisualizer : MonoBehaviour
+{
+    protected LimitedResourceLevels settings;
+    protected Resource resource;
+
+    protected abstract void Initialize(ResourceSettings resourceSettings);
+    protected abstract void UpdateUI();
+
+    /// <summary>
+    /// Rounds to the nearest integer, so 2.5 gives 2 and 3.5 gives 4.
+    /// </summary>
+    public string floatAsIntString(float floatValue)
+    {
+        int intValue = Mathf.RoundToInt(floatValue);
+        return intValue.ToString();
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+
+public partial class MinigameSounds : MonoBehaviour
+{
+    /// <summary>
+    /// The disabled sound is played when a minigame click or start is refused.
+    /// </summary>
+    public void PlayDisabledSound()
+    {
+        SoundManager.Instance.PlaySound(disabled);
+    }
+    public void PlayMinigameStartSound()
+    {
+        SoundManager.Instance.PlaySound(minigameStart);
+    }
+}

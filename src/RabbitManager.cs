@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class RabbitManager : MonoBehaviour
+{
+    /// <summary>
+    /// Single shared instance, assigned elsewhere.
+    /// </summary>
+    public static RabbitManager Instance;
+
+    /// <summary>
+    /// Returns the live list, so callers can change it.
+    /// </summary>
+    public List<Rabbit> Rabbits => _rabbits;
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+using UnityEngine.Events;
+
+public partial class Resource
+{
+    /// <summary>
+    /// Outside code reads the value; only Increase and Decrease change it.
+    /// </summary>
+    public float CurrentValue
+    {
+        get => currentValue;
+        protected set => currentValue = value;
+    }
+
+    public float additiveBonus = 0;
+    public float mulitplicativeBonus = 1;
+
+    protected float minValue = 0;
+
+    public UnityEvent ChangedEvent;
+
+    /// <summary>
+    /// Adds the bonus first, then multiplies: amount 2, bonus 3, factor 2 gives 10.
+    /// </summary>
+    public virtual void Increase(float amount)
+    {
+        CurrentValue = CurrentValue + (amount + additiveBonus) * mulitplicativeBonus;
+    }
+
+    public virtual void Decrease(float amount)
+    {
+        // Floors at 0; it fires no changed event.
+        CurrentValue = Mathf.Max(minValue, (CurrentValue - amount) );
+    }
+}

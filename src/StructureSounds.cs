@@ -1,0 +1,18 @@
+using UnityEngine;
+
+
+public partial class StructureSounds : MonoBehaviour
+{
+    public virtual void PlayClickSound()
+    {
+        SoundManager.Instance.PlaySound(click);
+    }
+
+    /// <summary>
+    /// Plays through the shared manager, so the sound setting applies.
+    /// </summary>
+    public void PlayUpgradeSound()
+    {
+        SoundManager.Instance.PlaySound(upgrade);
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds a message and the named objects it refers to.
+/// </summary>
+public class Tooltip : MonoBehaviour
+{
+    public string message;
+
+    public string struttura;
+    public GameObject acqua;
+    public GameObject lievito;
+    public GameObject zenzero;
+    public GameObject mortAcqua;
+    public GameObject mortLievito;
+    public GameObject mortZenzero;
+    public GameObject Birra;
+}
