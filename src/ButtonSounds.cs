@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class ButtonSounds : MonoBehaviour
 {
+    [SerializeField] public AudioClip disabledClick;
+
     /// <summary>
     /// Plays through the shared manager, so the sound setting applies.
     /// </summary>

@@ -3,6 +3,8 @@ using UnityEngine.Events;
 
 public partial class LimitedResource : Resource
 {
+    private readonly LimitedResourceLevels settings;
+
     /// <summary>
     /// Keeps the levels object so the cap follows upgrades.
     /// </summary>

@@ -5,6 +5,9 @@ using UnityEngine.Events;
 [Serializable]
 public partial class LimitedResourceLevels : ResourceLevels
 {
+    [SerializeField] public float[] TickIdleProduction;
+    [SerializeField] public float[] maxAmount;
+
     public float CurrentMaxValue()
     {
         return MaxValueByLevel(currentLevel);

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class Mortar : Structure
 {
+    private MinigameStateMachine _sm => GetComponent<MinigameStateMachine>();
+
     /// <summary>
     /// Adds nothing to the base setup.
     /// </summary>

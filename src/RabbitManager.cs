@@ -3,6 +3,8 @@ using UnityEngine;
 
 public partial class RabbitManager : MonoBehaviour
 {
+    private List<Rabbit> _rabbits;
+
     /// <summary>
     /// Single shared instance, assigned elsewhere.
     /// </summary>

@@ -3,6 +3,8 @@ using UnityEngine.Events;
 
 public partial class Resource
 {
+    private float currentValue;
+
     /// <summary>
     /// Outside code reads the value; only Increase and Decrease change it.
     /// </summary>
@@ -17,7 +19,7 @@ public partial class Resource
 
     protected float minValue = 0;
 
-    public UnityEvent ChangedEvent;
+    public UnityEvent ChangedEvent = new UnityEvent();
 
     /// <summary>
     /// Adds the bonus first, then multiplies: amount 2, bonus 3, factor 2 gives 10.
@@ -25,6 +27,7 @@ public partial class Resource
     public virtual void Increase(float amount)
     {
         CurrentValue = CurrentValue + (amount + additiveBonus) * mulitplicativeBonus;
+        ChangedEvent.Invoke();
     }
 
     public virtual void Decrease(float amount)

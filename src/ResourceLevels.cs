@@ -9,6 +9,8 @@ public partial class ResourceLevels
     /// Range applies only in the inspector; setLevel can write any value.
     /// </summary>
     [SerializeField] [Range(0, 3)] public int currentLevel = 0;
+    [SerializeField] public float[] ProductionOnClick;
+    [SerializeField] public float[] UpdateCosts;
     
     // Abbarbicare listener a questo evento che viene chiamato ogni volta che le risorse cambiano
     public UnityEvent NewLevelEvent { get; set; } = new UnityEvent();
@@ -39,6 +41,14 @@ public partial class ResourceLevels
     {
         currentLevel = newLevel;
         NewLevelEvent.Invoke();
+    }
+
+    /// <summary>
+    /// The last level: the level arrays hold entries 0 to 3.
+    /// </summary>
+    public int MaxLevel()
+    {
+        return 3;
     }
 
     public float CurrentClickProduction()

@@ -4,6 +4,11 @@ public partial class SoundManager : MonoBehaviour
 {
     public static SoundManager Instance;
 
+    private bool _playMusic;
+    private bool _playSounds;
+    private float _musicVolume;
+    private float _effectVolume;
+
     /// <summary>
     /// Every setter writes to PlayerPrefs before updating the field, so each change persists
     /// immediately.

@@ -3,6 +3,7 @@ using UnityEngine;
 public partial class StructureManager : MonoBehaviour
 {
     public Mortar mortar;
+    private Resource _beer;
 
     public static StructureManager Instance { get; private set; }
 

@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class StructureSounds : MonoBehaviour
 {
+    [SerializeField] public AudioClip click;
+    [SerializeField] public AudioClip upgrade;
+
     public virtual void PlayClickSound()
     {
         SoundManager.Instance.PlaySound(click);

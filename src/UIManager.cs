@@ -3,6 +3,8 @@ using UnityEngine;
 
 public partial class UIManager : MonoBehaviour
 {
+    private static List<UIElement> _uiElements;
+
     /// <summary>
     /// Single scene-wide instance; the setter is private to this class.
     /// </summary>
