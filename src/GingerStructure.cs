@@ -7,6 +7,8 @@ public class GingerStructure : Structure
 {
     public override void Initialize(ResourceSettings settings)
     {
+        levels = settings.gingerSettings;
+        resource = settings.Ginger;
         base.Initialize(settings);
     }
 

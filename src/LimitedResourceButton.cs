@@ -13,6 +13,9 @@ public abstract class LimitedResourceButton : LimitedResourceVisualizer
 
     protected override void Initialize(ResourceSettings resourceSettings)
     {
+        ui = GetComponent<ButtonUI>();
+        sounds = GetComponent<ButtonSounds>();
+        ui.button.onClick.AddListener(OnClick);
     }
 
     /// <summary>

@@ -9,6 +9,7 @@ public abstract class LimitedResourceFillBar : LimitedResourceVisualizer
 
     protected override void Initialize(ResourceSettings resourceSettings)
     {
+        ui = GetComponent<FillBarUI>();
     }
 
     protected override void UpdateUI()

@@ -10,6 +10,7 @@ public abstract class LimitedResourceText : LimitedResourceVisualizer
 
     protected override void Initialize(ResourceSettings resourceSettings)
     {
+        ui = GetComponent<TextUI>();
     }
 
     protected override void UpdateUI()

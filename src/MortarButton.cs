@@ -10,6 +10,7 @@ public class MortarButton : StructureUpgradeButton
     protected override void Initialize(ResourceSettings resourceSettings)
     {
         base.Initialize(resourceSettings);
+        settings = resourceSettings.beerSettings;
         resource = resourceSettings.Beer;
 
     }

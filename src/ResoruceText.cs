@@ -7,6 +7,7 @@ public abstract class ResoruceText : ResourceVisualizer
 
     protected override void Initialize(ResourceSettings resourceSettings)
     {
+        ui = GetComponent<TextUI>();
     }
 
     protected override void UpdateUI()

@@ -11,7 +11,7 @@ public class ResourceSettings : ScriptableObject, IResettingScriptableObject
     [SerializeField] public LimitedResourceLevels yeastSettings;
     [SerializeField] public LimitedResourceLevels waterSettings;
     [SerializeField] public LimitedResourceLevels gingerSettings;
-    [SerializeField] public ResourceLevels beerSettings;
+    [SerializeField] public LimitedResourceLevels beerSettings;
 
 
     // Actual resources - must be included in this class if they need to be initialized with settings

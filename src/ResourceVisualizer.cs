@@ -13,6 +13,17 @@ public abstract class ResourceVisualizer : MonoBehaviour
     protected abstract void UpdateUI();
 
     /// <summary>
+    /// Shows current values from the start and after every change and upgrade.
+    /// </summary>
+    protected virtual void Start()
+    {
+        Initialize(ScriptableObjectManager.resourceSettings);
+        settings.NewLevelEvent.AddListener(UpdateUI);
+        resource.ChangedEvent.AddListener(UpdateUI);
+        UpdateUI();
+    }
+
+    /// <summary>
     /// Rounds half to even, the same way as the capped views.
     /// </summary>
     public string floatAsIntString(float floatValue)

@@ -14,6 +14,7 @@ public abstract class Structure : MonoBehaviour
 
     protected StructureAnimations animations;
     protected StructureSounds sounds;
+    private int upgradedLevel;
 
     public abstract void OnTick();
 
@@ -22,9 +23,25 @@ public abstract class Structure : MonoBehaviour
         sounds.PlayClickSound();
     }
 
+    /// <summary>
+    /// Producers set levels and resource before calling this; the mortar has no levels.
+    /// </summary>
     public virtual void Initialize(ResourceSettings settings)
     {
         this.settings = settings;
+        sounds = GetComponent<StructureSounds>();
+        animations = GetComponent<StructureAnimations>();
+        if (levels == null)
+            return;
+        upgradedLevel = levels.currentLevel;
+        levels.NewLevelEvent.AddListener(() =>
+        {
+            // The event fires on every click and tick too; only a higher level is an upgrade.
+            if (levels.currentLevel <= upgradedLevel)
+                return;
+            upgradedLevel = levels.currentLevel;
+            OnStructureUpgrade();
+        });
     }
 
     /// <summary>

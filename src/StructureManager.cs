@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public partial class StructureManager : MonoBehaviour
@@ -6,6 +7,28 @@ public partial class StructureManager : MonoBehaviour
     private Resource _beer;
 
     public static StructureManager Instance { get; private set; }
+
+    private void Awake()
+    {
+        Instance = this;
+    }
+
+    /// <summary>
+    /// Initializes the level's structures, then ticks each once a second.
+    /// </summary>
+    private IEnumerator Start()
+    {
+        _beer = ScriptableObjectManager.resourceSettings.Beer;
+        var structures = FindObjectsOfType<Structure>(true);
+        foreach (var structure in structures)
+            structure.Initialize(ScriptableObjectManager.resourceSettings);
+        while (true)
+        {
+            yield return new WaitForSeconds(1);
+            foreach (var structure in structures)
+                structure.OnTick();
+        }
+    }
 
     /// <summary>
     /// Amounts go through the beer resource, so its additive and multiplicative bonuses apply.

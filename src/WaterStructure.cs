@@ -7,6 +7,8 @@ public class WaterStructure : Structure
 {
     public override void Initialize(ResourceSettings settings)
     {
+        levels = settings.waterSettings;
+        resource = settings.Water;
         base.Initialize(settings);
     }
 

@@ -8,6 +8,8 @@ public class YeastStructure : Structure
 
     public override void Initialize(ResourceSettings settings)
     {
+        levels = settings.yeastSettings;
+        resource = settings.Yeast;
         base.Initialize(settings);
     }
 
