@@ -84,6 +84,9 @@ public class MinigameRunningState : MinigameState
             // Increases progress bar
             minigame.minigameSettings.stateData.increaseProgress(minigame.minigameSettings.ProgressBarIncreaseOnClick);
 
+            // Makes beer: the running bonuses turn it into (production + beer on click) x multiplier
+            StructureManager.Instance.addBeer(minigame.currentResources.beerSettings.CurrentClickProduction());
+
             // If the final level is reached, the minigame state changes
             if (minigame.minigameSettings.stateData.CurrentStage == minigame.minigameSettings.progressBarStages.Length - 1)
             {

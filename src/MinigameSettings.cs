@@ -36,6 +36,7 @@ public class MinigameLevels
     /// </summary>
     [SerializeField] public float[] waterConsumedOnClick;
     [SerializeField] public float[] gingerConsumedOnClick;
+    [SerializeField] public float[] beerProducedOnClick;
 
    
 }
@@ -65,7 +66,7 @@ public class MinigameSettings : ScriptableObject, IResettingScriptableObject
     [SerializeField] [Range(0.01f, 1f)] public float secondsBeforeProgressBarDecreases;
 
     // Mode with no resources
-    [SerializeField] public readonly bool useResources;
+    [SerializeField] public bool useResources;
 
     [SerializeField] public MinigameStateData stateData;
 
@@ -79,9 +80,9 @@ public class MinigameSettings : ScriptableObject, IResettingScriptableObject
     public float CurrentWaterConsumedOnClick => levelSettings.waterConsumedOnClick[mortarLevel];
     public float CurrentGingerConsumedOnClick => levelSettings.gingerConsumedOnClick[mortarLevel];
     /// <summary>
-    /// Reads the ginger click cost; with no beer array this equals the ginger consumed per click.
+    /// The beer each click of a run makes on top of the beer's own click production.
     /// </summary>
-    public float CurrentBeerOnClick => levelSettings.gingerConsumedOnClick[mortarLevel];
+    public float CurrentBeerOnClick => levelSettings.beerProducedOnClick[mortarLevel];
     public float CurrentMinMultiplier => levelSettings.minMultiplier[mortarLevel];
     public float CurrentMaxMultiplier => levelSettings.maxMultiplier[mortarLevel];
 

@@ -62,10 +62,11 @@ public class MinigameStateData : ScriptableObject
             // a is progress within the current stage counted in clicks: (bar minus stage start)
             // divided by the click step.
             float a = (currentProgressBarLevel - settings.progressBarStages[currentStage]) / settings.ProgressBarIncreaseOnClick;
-            // With stages 0 and 20, step 5, bar 10: a = 2 and m = 2 / 20 / 5 = 0.02.
-            float m = a / (settings.progressBarStages[currentStage + 1] - settings.progressBarStages[currentStage]) / settings.ProgressBarIncreaseOnClick;
+            // m is a over the stage's length in clicks. With stages 0 and 20, step 5, bar 10:
+            // a = 2 and m = 2 / (20 / 5) = 0.5.
+            float m = a / ((settings.progressBarStages[currentStage + 1] - settings.progressBarStages[currentStage]) / settings.ProgressBarIncreaseOnClick);
             // Interpolates the minimum multipliers of this stage and the next by m; in the
-            // example, 1 to 2 gives 1.02.
+            // example, 1 to 2 gives 1.5.
             currentMultiplier = settings.levelSettings.minMultiplier[currentStage]
                     + m * (settings.levelSettings.minMultiplier[currentStage + 1] - settings.levelSettings.minMultiplier[currentStage]);
         }

@@ -16,6 +16,18 @@ public class MinigameStateMachine : MonoBehaviour
     public MinigameRunningState DecreasingState { get; private set; } = new MinigameRunningState();
     public MinigameSounds Sounds { get; private set; }
 
+    private void Start()
+    {
+        Sounds = GetComponent<MinigameSounds>();
+        minigameSettings.stateData.StartedEvent.AddListener(Sounds.PlayMinigameStartSound);
+        ChangeState(IdleState);
+    }
+
+    private void Update()
+    {
+        CurrentState.UpdateState(this);
+    }
+
     /// <summary>
     /// Exit is skipped on the first transition, when there is no current state yet.
     /// </summary>

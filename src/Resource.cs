@@ -32,7 +32,8 @@ public partial class Resource
 
     public virtual void Decrease(float amount)
     {
-        // Floors at 0; it fires no changed event.
+        // Floors at 0, and fires the changed event so views show what was spent.
         CurrentValue = Mathf.Max(minValue, (CurrentValue - amount) );
+        ChangedEvent.Invoke();
     }
 }
