@@ -6,6 +6,7 @@ public class BeerRabbit : Rabbit
     protected override void Initialize(ResourceSettings resourceSettings)
     {
         base.Initialize(resourceSettings);
+        settings = resourceSettings.beerSettings;
         resourceSettings.Beer.ChangedEvent.AddListener(ShowOnUpgrade);
     }
 }

@@ -6,6 +6,7 @@ public class GingerRabbit : Rabbit
     protected override void Initialize(ResourceSettings resourceSettings)
     {
         base.Initialize(resourceSettings);
+        settings = resourceSettings.gingerSettings;
         resourceSettings.Ginger.ChangedEvent.AddListener(ShowOnUpgrade);
     }
 }

@@ -17,6 +17,15 @@ public abstract class Rabbit : MonoBehaviour
     }
 
     /// <summary>
+    /// Stays hidden until ShowOnUpgrade shows it.
+    /// </summary>
+    private void Start()
+    {
+        Initialize(ScriptableObjectManager.resourceSettings);
+        Hide();
+    }
+
+    /// <summary>
     /// Level 1 does not count; only 2 and 3 do.
     /// </summary>
     public bool IsUnlocked => upgradeLevel > 1;

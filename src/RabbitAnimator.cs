@@ -27,6 +27,23 @@ public class RabbitAnimator : MonoBehaviour
 
     public bool noWorking = false;
 
+    private void Awake()
+    {
+        animator = GetComponent<Animator>();
+    }
+
+    /// <summary>
+    /// Picks a new state every changeRate seconds.
+    /// </summary>
+    private void Update()
+    {
+        timer += Time.deltaTime;
+        if (timer < changeRate)
+            return;
+        timer -= changeRate;
+        ChangeRandomState();
+    }
+
     /// <summary>
     /// Starts the child particles and blocks the working state.
     /// </summary>

@@ -10,6 +10,12 @@ public partial class RabbitManager : MonoBehaviour
     /// </summary>
     public static RabbitManager Instance;
 
+    private void Awake()
+    {
+        Instance = this;
+        _rabbits = new List<Rabbit>(FindObjectsOfType<Rabbit>(true));
+    }
+
     /// <summary>
     /// Returns the live list, so callers can change it.
     /// </summary>

@@ -10,6 +10,18 @@ public partial class SoundManager : MonoBehaviour
     private float _effectVolume;
 
     /// <summary>
+    /// Reads back the saved settings; on and full volume when none is saved.
+    /// </summary>
+    private void Awake()
+    {
+        Instance = this;
+        PlayMusic = PlayerPrefs.GetInt("MusicSetting", 1) == 1;
+        PlaySounds = PlayerPrefs.GetInt("SoundSetting", 1) == 1;
+        MusicVolume = PlayerPrefs.GetFloat("MusicVolumeSetting", 1);
+        EffectVolume = PlayerPrefs.GetFloat("EffectVolumeSetting", 1);
+    }
+
+    /// <summary>
     /// Every setter writes to PlayerPrefs before updating the field, so each change persists
     /// immediately.
     /// </summary>
@@ -21,6 +33,8 @@ public partial class SoundManager : MonoBehaviour
             // Stored as 1 or 0 because PlayerPrefs has no bool type.
             PlayerPrefs.SetInt("MusicSetting", value ? 1 : 0);
             _playMusic = value;
+            // The manager's own AudioSource is the music.
+            GetComponent<AudioSource>().mute = !value;
         }
     }
     public bool PlaySounds
@@ -42,6 +56,7 @@ public partial class SoundManager : MonoBehaviour
         {
             PlayerPrefs.SetFloat("MusicVolumeSetting", value);
             _musicVolume = value;
+            GetComponent<AudioSource>().volume = value;
         }
     }
     public float EffectVolume

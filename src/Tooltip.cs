@@ -15,4 +15,14 @@ public class Tooltip : MonoBehaviour
     public GameObject mortLievito;
     public GameObject mortZenzero;
     public GameObject Birra;
+
+    private void OnMouseEnter()
+    {
+        TooltipManager._instance.SetAndShowToolTip(message);
+    }
+
+    private void OnMouseExit()
+    {
+        TooltipManager._instance.HideToolTip();
+    }
 }

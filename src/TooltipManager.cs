@@ -10,6 +10,16 @@ public class TooltipManager : MonoBehaviour
     
     public static TooltipManager _instance;
     public TextMeshProUGUI textComponent;
+
+    /// <summary>
+    /// The panel is hidden until the pointer is over a tooltip.
+    /// </summary>
+    private void Awake()
+    {
+        _instance = this;
+        HideToolTip();
+    }
+
     public void SetAndShowToolTip(string message)
     {
         gameObject.SetActive(true);

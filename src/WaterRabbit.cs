@@ -6,6 +6,7 @@ public class WaterRabbit : Rabbit
     protected override void Initialize(ResourceSettings resourceSettings)
     {
         base.Initialize(resourceSettings);
+        settings = resourceSettings.waterSettings;
         resourceSettings.Water.ChangedEvent.AddListener(ShowOnUpgrade);
     }
 }

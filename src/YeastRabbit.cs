@@ -6,6 +6,7 @@ public class YeastRabbit : Rabbit
     protected override void Initialize(ResourceSettings resourceSettings)
     {
         base.Initialize(resourceSettings);
+        settings = resourceSettings.yeastSettings;
         resourceSettings.Yeast.ChangedEvent.AddListener(ShowOnUpgrade);
     }
 }
