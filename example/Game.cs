@@ -15,7 +15,7 @@ public static class Game
 
     static Game()
     {
-        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         SceneManager.sceneLoaded += (scene, mode) => Scenes.Build(scene.name);
         Application.quitting += () => Running = false;
     }
