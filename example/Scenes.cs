@@ -33,8 +33,9 @@ public static class Scenes
         var resources = ScriptableObject.CreateInstance<ResourceSettings>();
         resources.yeastSettings = Levels(click: new[] { 2f, 3, 4, 5 }, tick: new[] { 1f, 2, 3, 4 }, cap: new[] { 50f, 100, 200, 400 });
         resources.waterSettings = Levels(click: new[] { 3f, 4, 5, 6 }, tick: new[] { 2f, 3, 4, 5 }, cap: new[] { 60f, 120, 240, 480 });
-        resources.gingerSettings = Levels(click: new[] { 1f, 2, 3, 4 }, tick: new[] { 1f, 1, 2, 3 }, cap: new[] { 30f, 60, 120, 240 });
-        resources.beerSettings = Levels(click: new[] { 1f, 2, 3, 4 }, tick: new[] { 0f, 0, 0, 0 }, cap: new[] { 10f, 30, 100, 300 });
+        // Ginger makes nothing and the mortar is hidden at level 0, so their first upgrade is free.
+        resources.gingerSettings = Levels(click: new[] { 1f, 2, 3, 4 }, tick: new[] { 1f, 1, 2, 3 }, cap: new[] { 0f, 60, 120, 240 });
+        resources.beerSettings = Levels(click: new[] { 1f, 2, 3, 4 }, tick: new[] { 0f, 0, 0, 0 }, cap: new[] { 0f, 30, 100, 300 });
 
         var minigame = ScriptableObject.CreateInstance<MinigameSettings>();
         minigame.levelSettings = new MinigameLevels

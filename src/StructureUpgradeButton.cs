@@ -10,9 +10,9 @@ public abstract class StructureUpgradeButton : LimitedResourceButton
 
     protected override void OnClick()
     {
-        // Upgrades only while the current amount does not exceed the cap; otherwise plays the
-        // disabled sound.
-        if (settings.CurrentMaxValue() >= resource.CurrentValue)
+        // Upgrades only once the current amount reaches the cap; otherwise plays the disabled
+        // sound.
+        if (resource.CurrentValue >= settings.CurrentMaxValue())
         {
             settings.IncreaseLevel();
         }

@@ -26,7 +26,7 @@ public class LevelTests
         Assert.Equal(3 * 2, Play.Resources.Water.CurrentValue);
         Assert.Equal(0, Play.Resources.Ginger.CurrentValue);
 
-        Play.Run("press YeastButton", "wait 60");
+        Play.Run("wait 47", "press YeastButton", "wait 60");
         Assert.Equal(100, Play.Resources.Yeast.CurrentValue);
         Assert.Equal("Yeast level 1", Play.Get<SpriteRenderer>("Yeast").sprite.name);
         Assert.Equal("Ginger level 0", Play.Get<SpriteRenderer>("Ginger").sprite.name);
@@ -36,16 +36,19 @@ public class LevelTests
     public void UpgradeRaisesTheLevelUpToThreeAndPlaysTheUpgradeOnce()
     {
         Play.Level();
-        var output = Play.Run("press WaterButton");
+        Assert.Contains("sound WaterButton disabled", Play.Run("wait 29", "press WaterButton"));
+        Assert.Equal(0, Play.Resources.waterSettings.currentLevel);
+
+        var output = Play.Run("wait 1", "press WaterButton");
         Assert.True(Play.Get<ParticleSystem>("WaterEffect").isPlaying);
         output += Play.Run("click Water", "wait 1");
         Assert.Equal(1, Play.Resources.waterSettings.currentLevel);
         Assert.Equal(1, Play.Count(output, "sound Water upgrade"));
         Assert.False(Play.Get<ParticleSystem>("WaterEffect").isPlaying);
-        Assert.Equal(4 + 3, Play.Resources.Water.CurrentValue);
+        Assert.Equal(60 + 4 + 3, Play.Resources.Water.CurrentValue);
         Assert.Equal("120", Play.Get<ButtonUI>("WaterButton").buttonText.text);
 
-        output = Play.Run("press WaterButton", "press WaterButton", "press WaterButton");
+        output = Play.Run("wait 20", "press WaterButton", "wait 30", "press WaterButton", "wait 48", "press WaterButton");
         Assert.Equal(3, Play.Resources.waterSettings.currentLevel);
         Assert.Equal(2, Play.Count(output, "sound Water upgrade"));
     }
@@ -56,7 +59,7 @@ public class LevelTests
         Play.Level();
         Assert.Contains("YeastFillBar fill 0.04 \"Yeast\" \"2/50\"", Play.Run("click Yeast", "show"));
         Assert.Contains("YeastFillBar fill 0.06 \"Yeast\" \"3/50\"", Play.Run("wait 1", "show"));
-        Assert.Contains("YeastFillBar fill 0.03 \"Yeast\" \"3/100\"", Play.Run("press YeastButton", "show"));
+        Assert.Contains("YeastFillBar fill 0.5 \"Yeast\" \"50/100\"", Play.Run("wait 47", "press YeastButton", "show"));
     }
 
     [Fact]
@@ -68,17 +71,18 @@ public class LevelTests
         Assert.NotNull(GameObject.Find("Mortar"));
         Assert.Equal("30", Play.Get<ButtonUI>("MortarButton").buttonText.text);
 
+        StructureManager.Instance.addBeer(100);
         Play.Run("press MortarButton", "press MortarButton");
         Assert.Equal("MAX", Play.Get<ButtonUI>("MortarButton").buttonText.text);
         Assert.False(Play.Get<Button>("MortarButton").interactable);
     }
 
     [Fact]
-    public void MortarButtonRefusesWhileBeerExceedsTheBeerCap()
+    public void MortarButtonRefusesUntilBeerReachesTheBeerCap()
     {
         Play.Level();
         Play.Run("press MortarButton");
-        StructureManager.Instance.addBeer(31);
+        StructureManager.Instance.addBeer(29);
         var output = Play.Run("press MortarButton");
         Assert.Contains("sound MortarButton disabled", output);
         Assert.Equal(1, Play.Resources.beerSettings.currentLevel);

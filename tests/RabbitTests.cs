@@ -11,9 +11,9 @@ public class RabbitTests
         Assert.Null(GameObject.Find("YeastRabbit"));
         Play.Run("wait 1");
         Assert.NotNull(GameObject.Find("YeastRabbit"));
-        Assert.Null(GameObject.Find("WaterRabbit"));
-        Play.Run("press WaterButton", "wait 1");
-        Assert.NotNull(GameObject.Find("WaterRabbit"));
+        Assert.Null(GameObject.Find("GingerRabbit"));
+        Play.Run("press GingerButton", "wait 1");
+        Assert.NotNull(GameObject.Find("GingerRabbit"));
         Assert.Equal(4, RabbitManager.Instance.Rabbits.Count);
     }
 
@@ -21,17 +21,17 @@ public class RabbitTests
     public void RabbitsChangeStateEveryChangeRateAndTheYeastRabbitNeverIdles()
     {
         Play.Level();
-        Play.Run("press WaterButton", "wait 1");
+        Play.Run("press GingerButton", "wait 1");
         var yeast = new HashSet<int>();
-        var water = new HashSet<int>();
+        var ginger = new HashSet<int>();
         for (int i = 0; i < 40; i++)
         {
             Play.Run("wait 0.5");
             yeast.Add(Play.Get<Animator>("YeastRabbit").GetInteger("condition"));
-            water.Add(Play.Get<Animator>("WaterRabbit").GetInteger("condition"));
+            ginger.Add(Play.Get<Animator>("GingerRabbit").GetInteger("condition"));
         }
         Assert.DoesNotContain((int)ANIMATION_STATE.IDLE, yeast);
         Assert.Equal(2, yeast.Count);
-        Assert.Equal(3, water.Count);
+        Assert.Equal(3, ginger.Count);
     }
 }
