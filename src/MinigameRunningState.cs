@@ -90,7 +90,7 @@ public class MinigameRunningState : MinigameState
             // If the final level is reached, the minigame state changes
             if (minigame.minigameSettings.stateData.CurrentStage == minigame.minigameSettings.progressBarStages.Length - 1)
             {
-                minigame.IdleState.OnClick(minigame);
+                minigame.ChangeState(minigame.IdleState);
                 return;
             }
         }

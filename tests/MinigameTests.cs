@@ -40,6 +40,12 @@ public class MinigameTests
         Assert.Equal(0, Play.Resources.Beer.additiveBonus);
         Assert.Equal(1, Play.Resources.Beer.mulitplicativeBonus);
         Assert.Contains("sound mortar start", Play.Run("click Mortar"));
+
+        // A run that reaches the final stage ends there.
+        Play.Run("wait 40", "click Mortar");
+        for (int i = 0; i < 20 && mortar.IsMinigameRunning; i++)
+            Play.Run("click Mortar");
+        Assert.False(mortar.IsMinigameRunning);
     }
 
     [Fact]
