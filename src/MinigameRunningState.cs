@@ -10,6 +10,7 @@ public class MinigameRunningState : MinigameState
     private UnityEvent progressBarChanged;
     private UnityEvent FinalEvent = new UnityEvent();
     private float acceptedClicks;
+    private Coroutine drain;
 
     public override void EnterState(MinigameStateMachine minigame)
     {
@@ -19,8 +20,8 @@ public class MinigameRunningState : MinigameState
         // Listeners are removed in ExitState, so re-entering does not stack them.
         progressBarReachedZero.AddListener(() => minigame.ChangeState(minigame.IdleState));
         // The drain coroutine ends on its own once the bar reaches zero, and that sends the
-        // machine back to idle.
-        minigame.StartCoroutine(DecreaseOverTime(minigame));
+        // machine back to idle; ExitState stops it when the run ends another way.
+        drain = minigame.StartCoroutine(DecreaseOverTime(minigame));
 
         // Beer gains a flat bonus for as long as the game runs.
         minigame.currentResources.Beer.additiveBonus = minigame.minigameSettings.CurrentBeerOnClick;
@@ -60,6 +61,7 @@ public class MinigameRunningState : MinigameState
         minigame.minigameSettings.ResetStateData();
         minigame.minigameSettings.stateData.StoppedEvent.Invoke();
         progressBarReachedZero.RemoveAllListeners();
+        minigame.StopCoroutine(drain);
         progressBarChanged.RemoveAllListeners();
         FinalEvent.RemoveAllListeners();
         // Reset last, after other state is cleared, ready for the next run.

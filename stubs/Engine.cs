@@ -75,7 +75,12 @@ namespace UnityEngine
         internal static Coroutine Run(MonoBehaviour owner, IEnumerator routine)
         {
             Step(owner, routine);
-            return new Coroutine();
+            return new Coroutine { routine = routine };
+        }
+
+        internal static void Stop(IEnumerator routine)
+        {
+            routines.RemoveAll(r => r.routine == routine);
         }
 
         private static void Step(MonoBehaviour owner, IEnumerator routine)

@@ -131,10 +131,16 @@ namespace UnityEngine
         {
             return Engine.Run(this, routine);
         }
+
+        public void StopCoroutine(Coroutine routine)
+        {
+            Engine.Stop(routine.routine);
+        }
     }
 
     public sealed class Coroutine
     {
+        internal IEnumerator routine;
     }
 
     public class ScriptableObject : Object

@@ -41,11 +41,13 @@ public class MinigameTests
         Assert.Equal(1, Play.Resources.Beer.mulitplicativeBonus);
         Assert.Contains("sound mortar start", Play.Run("click Mortar"));
 
-        // A run that reaches the final stage ends there.
+        // A run ends at the final stage, and the next drains one step at once, then one each 0.25 s.
         Play.Run("wait 40", "click Mortar");
         for (int i = 0; i < 20 && mortar.IsMinigameRunning; i++)
             Play.Run("click Mortar");
         Assert.False(mortar.IsMinigameRunning);
+        Play.Run("click Mortar", "wait 1");
+        Assert.Equal(10 - 1 - 4, state.CurrentProgressBarLevel);
     }
 
     [Fact]
