@@ -43,21 +43,21 @@ public class MinigameRunningState : MinigameState
 
         progressBarChanged.AddListener(() =>
         {
-            minigame.currentResources.Beer.mulitplicativeBonus = minigame.minigameSettings.stateData.CurrentMultiplier;
+            minigame.currentResources.Beer.multiplicativeBonus = minigame.minigameSettings.stateData.CurrentMultiplier;
         });
     }
 
     public override void ExitState(MinigameStateMachine minigame)
     {
         // The final event fires only when the multiplier ends above the level's maximum.
-        if (minigame.currentResources.Beer.mulitplicativeBonus > minigame.minigameSettings.CurrentMaxMultiplier)
+        if (minigame.currentResources.Beer.multiplicativeBonus > minigame.minigameSettings.CurrentMaxMultiplier)
         {
             FinalEvent.Invoke();
         }
 
         // Restores neutral beer bonuses: plus 0, times 1.
         minigame.currentResources.Beer.additiveBonus = 0;
-        minigame.currentResources.Beer.mulitplicativeBonus = 1;
+        minigame.currentResources.Beer.multiplicativeBonus = 1;
         minigame.minigameSettings.ResetStateData();
         minigame.minigameSettings.stateData.StoppedEvent.Invoke();
         progressBarReachedZero.RemoveAllListeners();

@@ -15,7 +15,7 @@ public partial class Resource
     }
 
     public float additiveBonus = 0;
-    public float mulitplicativeBonus = 1;
+    public float multiplicativeBonus = 1;
 
     protected float minValue = 0;
 
@@ -26,7 +26,7 @@ public partial class Resource
     /// </summary>
     public virtual void Increase(float amount)
     {
-        CurrentValue = CurrentValue + (amount + additiveBonus) * mulitplicativeBonus;
+        CurrentValue = CurrentValue + (amount + additiveBonus) * multiplicativeBonus;
         ChangedEvent.Invoke();
     }
 

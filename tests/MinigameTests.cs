@@ -38,7 +38,7 @@ public class MinigameTests
         Play.Run("wait 15");
         Assert.False(mortar.IsMinigameRunning);
         Assert.Equal(0, Play.Resources.Beer.additiveBonus);
-        Assert.Equal(1, Play.Resources.Beer.mulitplicativeBonus);
+        Assert.Equal(1, Play.Resources.Beer.multiplicativeBonus);
         Assert.Contains("sound mortar start", Play.Run("click Mortar"));
 
         // A run ends at the final stage, and the next drains one step at once, then one each 0.25 s.

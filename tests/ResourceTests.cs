@@ -5,7 +5,7 @@ public class ResourceTests
     [Fact]
     public void IncreaseAddsTheBonusThenMultiplies()
     {
-        var beer = new Resource { additiveBonus = 3, mulitplicativeBonus = 2 };
+        var beer = new Resource { additiveBonus = 3, multiplicativeBonus = 2 };
         beer.Increase(2);
         Assert.Equal(10, beer.CurrentValue);
     }
