@@ -24,7 +24,7 @@ public class MinigameIdle : MinigameState
     public override void OnClick(MinigameStateMachine minigame)
     {
         if (minigame.enoughResourcesToStart())
-            minigame.ChangeState(minigame.DecreasingState);
+            minigame.ChangeState(minigame.RunningState);
         else
             minigame.Sounds.PlayDisabledSound();
     }

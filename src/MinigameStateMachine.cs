@@ -13,7 +13,7 @@ public class MinigameStateMachine : MonoBehaviour
     /// </summary>
     public MinigameState CurrentState { get; private set; } = null;
     public MinigameIdle IdleState { get; private set; } = new MinigameIdle();
-    public MinigameRunningState DecreasingState { get; private set; } = new MinigameRunningState();
+    public MinigameRunningState RunningState { get; private set; } = new MinigameRunningState();
     public MinigameSounds Sounds { get; private set; }
 
     private void Start()
