@@ -32,7 +32,7 @@ public class MortarButton : StructureUpgradeButton
     protected override void UpdateUI()
     {
         ui.buttonText.text = floatAsIntString(settings.CurrentMaxValue());
-        if (settings.currentLevel == 3)
+        if (settings.currentLevel == settings.MaxLevel())
         {
             ui.buttonText.text = "MAX";
             ui.button.interactable = false;

@@ -22,7 +22,7 @@ public partial class ResourceLevels
     public void IncreaseLevel()
     {
         if (currentLevel < MaxLevel())
-            setLevel((currentLevel + 1));
+            setLevel(currentLevel + 1);
     }
 
     /// <summary>
@@ -64,5 +64,5 @@ public partial class ResourceLevels
     /// <summary>
     /// Clamped to index 3, so at the top level the cost repeats the last entry.
     /// </summary>
-    public float NextLevelUpgradeCost => UpdateCosts[Mathf.Clamp(currentLevel + 1, 0, 3)];
+    public float NextLevelUpgradeCost => UpdateCosts[Mathf.Clamp(currentLevel + 1, 0, MaxLevel())];
 }
