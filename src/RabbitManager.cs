@@ -6,7 +6,7 @@ public partial class RabbitManager : MonoBehaviour
     private List<Rabbit> _rabbits;
 
     /// <summary>
-    /// Single shared instance, assigned elsewhere.
+    /// Single shared instance, assigned in Awake.
     /// </summary>
     public static RabbitManager Instance;
 
